@@ -149,14 +149,8 @@ namespace assinadorXmlGeisWeb
                     signedXml = new SignedXmlWithId((XmlElement)(object)(nodes[i]));
                     signedXml.SigningKey = certificado.PrivateKey;
 
-                    // This lookup is namespace-sensitive while the loop uses the "*" wildcard, and
-                    // it always takes the first match, so ElementoId can point to a different
-                    // element than nodes[i].
-                    XmlNodeList xnl = doc.GetElementsByTagName(tagAssinar);
-                    if (xnl != null && xnl.Count > 0)
-                    {
-                        signedXml.ElementoId = (XmlElement)(object)(xnl[0]);
-                    }
+                    // The Id fallback points at the element being signed.
+                    signedXml.ElementoId = (XmlElement)(object)(nodes[i]);
 
 
                     //Cria uma referencia pra URI que contem o valor de id passado

@@ -8,6 +8,47 @@ namespace nfse_geisweb
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
+    public class CancelaNfse
+    {
+
+        private string cnpjCpfField;
+
+        private CancelaNfseCancela cancelaField;
+
+        /// <remarks/>
+        public string CnpjCpf
+        {
+            get
+            {
+                return this.cnpjCpfField;
+            }
+            set
+            {
+                this.cnpjCpfField = value;
+            }
+        }
+
+        /// <remarks/>
+        public CancelaNfseCancela Cancela
+        {
+            get
+            {
+                return this.cancelaField;
+            }
+            set
+            {
+                this.cancelaField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
     public class CancelaNfseCancela
     {
 
