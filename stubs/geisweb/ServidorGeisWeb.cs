@@ -202,7 +202,7 @@ namespace geisweb
 			{
 				Nota nota = Busca(consulta.Element("Consulta"), campo);
 				if (nota == null)
-					return new XElement(operacao + "Resposta", Msg("E5", (campo == "NumeroRps" ? "Rps" : "NFS-e") + " não encontrado(a)"));
+					return new XElement(operacao + "Resposta", Msg("E5", campo == "NumeroRps" ? "Rps não encontrado" : "NFS-e não encontrada"));
 				return new XElement(operacao + "Resposta", new XElement(nota.Nfse));
 			}
 		}
