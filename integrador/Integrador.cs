@@ -86,7 +86,7 @@ namespace integrador
 			return resposta;
 		}
 
-		private static T Le<T>(string envelope)
+		public static T Le<T>(string envelope)
 		{
 			return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(envelope));
 		}

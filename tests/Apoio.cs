@@ -5,7 +5,6 @@ namespace tests
 	using System.IO;
 	using System.Security.Cryptography.Xml;
 	using System.Xml;
-	using System.Xml.Serialization;
 	using Xunit;
 
 	/// <summary>
@@ -51,11 +50,6 @@ namespace tests
 		public static string Exemplo(string operacao)
 		{
 			return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "exemplos", operacao + ".xml"));
-		}
-
-		public static T Le<T>(string xml)
-		{
-			return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
 		}
 
 		/// <summary>

@@ -4,6 +4,7 @@ namespace tests
 	using System.Linq;
 	using System.Xml.Linq;
 	using System.Xml.Serialization;
+	using integrador;
 	using nfse_geisweb;
 	using nfsetipos;
 	using plugins;
@@ -13,7 +14,7 @@ namespace tests
 	{
 		private static BeltaroEnviarLoteRpsEnvio Envio()
 		{
-			return Apoio.Le<BeltaroEnviarLoteRpsEnvio>(Apoio.Exemplo("EnviarLoteRps"));
+			return Integrador.Le<BeltaroEnviarLoteRpsEnvio>(Apoio.Exemplo("EnviarLoteRps"));
 		}
 
 		[Fact]
