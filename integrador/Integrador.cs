@@ -43,13 +43,13 @@ namespace integrador
 		/// </summary>
 		public static string Url(IPluginSolucao plugin, string ambiente)
 		{
-			string producao = "";
-			string homologacao = "";
-			plugin.RetornaURLs(ref producao, ref homologacao);
-
 			string configurada = ConfigurationManager.AppSettings["UrlGeisWeb"];
 			if (!string.IsNullOrEmpty(configurada))
 				return configurada;
+
+			string producao = "";
+			string homologacao = "";
+			plugin.RetornaURLs(ref producao, ref homologacao);
 			return ambiente.Equals("h", StringComparison.OrdinalIgnoreCase) ? homologacao : producao;
 		}
 
