@@ -79,6 +79,9 @@ namespace tests
 			doc = Documento(@"<Lote><Inf codigo=""a""><Valor>10</Valor></Inf><Inf codigo=""b""><Valor>20</Valor></Inf></Lote>");
 			AssinadorXml.AssinaXML2(certificado, "Inf", "codigo", null, ref doc);
 			Apoio.VerificaAssinaturas(doc, 2, d => new SignedXmlPorCodigo(d));
+
+			doc = Documento(@"<Lote><Inf codigo=""a""><Valor>10</Valor></Inf><Inf><Valor>20</Valor></Inf></Lote>");
+			Assert.ThrowsAny<Exception>(() => AssinadorXml.AssinaXML2(certificado, "Inf", "codigo", null, ref doc));
 		}
 
 		[Fact]

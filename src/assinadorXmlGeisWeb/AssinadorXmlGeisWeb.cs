@@ -189,6 +189,7 @@ namespace assinadorXmlGeisWeb
                 }
                 catch (System.Exception e)
                 {
+                    throw;
                 }
             }
         }
@@ -307,8 +308,8 @@ namespace assinadorXmlGeisWeb
 
 
         /// <summary>
-        /// Only the first Rps in the lot namespace is signed. Failures are logged and not thrown,
-        /// so the caller cannot tell a signed document from an unsigned one.
+        /// Only the first Rps in the lot namespace is signed. A signing failure is logged and
+        /// thrown again to the caller.
         /// </summary>
         public static void AssinaTagRps(X509Certificate2 certificado, ref XmlDocument doc)
         {
@@ -369,6 +370,7 @@ namespace assinadorXmlGeisWeb
             catch (Exception ex)
             {
                 nfsecomum.Log.WriteLine("Erro ao assinar o XML: " + ex.Message);
+                throw;
             }
         }
 
