@@ -4,10 +4,12 @@ namespace tests
 	using System.Configuration;
 	using System.Diagnostics;
 	using System.IO;
+	using System.Net;
 	using System.Text;
 	using geisweb;
 	using integrador;
 	using nfsecomum;
+	using nfsetipos;
 	using plugins;
 	using Xunit;
 
@@ -19,12 +21,25 @@ namespace tests
 	{
 		private static readonly string pasta = AppDomain.CurrentDomain.BaseDirectory;
 		public readonly string RespostaEnvio;
+		public readonly string RespostaLoteDeDoisRps;
 
 		public GeisWebEmExecucao()
 		{
 			Configuration configuracao = ConfigurationManager.OpenExeConfiguration(Path.Combine(pasta, "integrador.exe"));
 			new ServidorGeisWeb().Inicia(configuracao.AppSettings.Settings["UrlGeisWeb"].Value);
 			RespostaEnvio = Executa("EnviarLoteRps", Apoio.Exemplo("EnviarLoteRps"));
+			RespostaLoteDeDoisRps = Executa("EnviarLoteRps", LoteDeDoisRps());
+		}
+
+		/// <summary>
+		/// O lote do exemplo com numero 2 e um segundo Rps, o 102.
+		/// </summary>
+		private static string LoteDeDoisRps()
+		{
+			string lote = Apoio.Exemplo("EnviarLoteRps").Replace("<NumeroLote>1<", "<NumeroLote>2<").Replace("<QuantidadeRps>1<", "<QuantidadeRps>2<");
+			int inicio = lote.IndexOf("<ListaRps>") + "<ListaRps>".Length;
+			int fim = lote.IndexOf("</ListaRps>");
+			return lote.Insert(fim, lote.Substring(inicio, fim - inicio).Replace(">101<", ">102<"));
 		}
 
 		public static string Executa(string operacao, string envelope, string senha = CertificadoTeste.SENHA)
@@ -84,6 +99,9 @@ namespace tests
 			Assert.Contains("<NumeroLote>1</NumeroLote>", geisWeb.RespostaEnvio);
 			Assert.Contains("<Protocolo>11222333000181.1.NF</Protocolo>", geisWeb.RespostaEnvio);
 			Assert.Contains("<NumeroNfse>1</NumeroNfse>", File.ReadAllText(Path.Combine("lotes", "11222333000181.1.NF")));
+
+			Assert.Contains("<Protocolo>11222333000181.2.NF</Protocolo>", geisWeb.RespostaLoteDeDoisRps);
+			Assert.Contains("<NumeroRps>102</NumeroRps>", File.ReadAllText(Path.Combine("lotes", "11222333000181.2.NF")));
 		}
 
 		[Fact]
@@ -92,6 +110,10 @@ namespace tests
 			string resposta = GeisWebEmExecucao.Executa("EnviarLoteRps", Apoio.Exemplo("EnviarLoteRps"), " ");
 			Assert.Contains("<ListaMensagemRetorno><MensagemRetorno>", resposta.Replace("\n", ""));
 			Assert.Contains("<Mensagem>Rps não assinado</Mensagem>", resposta);
+
+			// sem certificado e com https, o envio chega a chamar o GeisWeb
+			BeltaroEnviarLoteRpsEnvio envio = Integrador.Le<BeltaroEnviarLoteRpsEnvio>(Apoio.Exemplo("EnviarLoteRps"));
+			Assert.Throws<WebException>(() => new plugin_geisweb().BeltaroEnviarLoteRpsSincrono(envio, "https://127.0.0.1:1/", null, 1, 5, ref resposta));
 		}
 
 		[Fact]
@@ -106,6 +128,9 @@ namespace tests
 		{
 			string resposta = Executa("ConsultarLoteRps", Apoio.Exemplo("ConsultarLoteRps"));
 			Assert.Contains("<Situacao>4</Situacao><ListaNfse><CompNfse><Nfse><InfNfse><Numero>1</Numero>", resposta);
+
+			resposta = Executa("ConsultarLoteRps", Apoio.Exemplo("ConsultarLoteRps").Replace(".1.NF", ".2.NF"));
+			Assert.Contains("</CompNfse><CompNfse><Nfse><InfNfse><Numero>3</Numero>", resposta);
 
 			resposta = Executa("ConsultarLoteRps", Apoio.Exemplo("ConsultarLoteRps").Replace(".1.NF", ".77.NF"));
 			Assert.Contains("<Situacao>1</Situacao>", resposta);

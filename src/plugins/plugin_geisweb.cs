@@ -90,23 +90,29 @@ namespace plugins
 
 			XmlNodeList rpsNodes = doc.GetElementsByTagName("Rps", "*");
 
-			string rps = rpsNodes[0].OuterXml;
-
-			var rpsDocument = FunGenericas.CriaXmlDocument(rps);
-
 			proxy_geisweb_homolog.GeisWebService wsHomologacao;
 			proxy_geisweb_prod.GeisWebService wsProducao;
 			string respostaSincrona;
 
-			if (certificado != null)
+			xml = "";
+
+			// cada Rps do lote e assinado e enviado
+			for (int i = 0; i < rpsNodes.Count; i++)
 			{
-				Log.WriteLine("certificado versao:" + certificado.Version);
-				Log.WriteLine("certificado expira:" + certificado.GetExpirationDateString());
+				string rps = rpsNodes[i].OuterXml;
 
-				AssinadorXml.AssinaTagRps(certificado, ref rpsDocument);
+				var rpsDocument = FunGenericas.CriaXmlDocument(rps);
+
+				if (certificado != null)
+				{
+					Log.WriteLine("certificado versao:" + certificado.Version);
+					Log.WriteLine("certificado expira:" + certificado.GetExpirationDateString());
+
+					AssinadorXml.AssinaTagRps(certificado, ref rpsDocument);
+				}
+
+				xml += rpsDocument.OuterXml;
 			}
-
-			xml = rpsDocument.OuterXml;
 
 			xml = @"<EnviaLoteRps xmlns=""http://www.gerenciadecidades.com.br/xsd/envio_lote_rps.xsd""><CnpjCpf>" 
 				+ envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item + @"</CnpjCpf><NumeroLote>" 
@@ -127,7 +133,7 @@ namespace plugins
 
 			ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-			if (url.StartsWith("https"))
+			if (url.StartsWith("https") && certificado != null)
 			{
 				wsProducao.ClientCertificates.Add(certificado);
 				wsHomologacao.ClientCertificates.Add(certificado);
@@ -178,7 +184,7 @@ namespace plugins
 					streamWriter.WriteLine(respostaSincrona);
 					streamWriter.Close();
 
-					Log.WriteLine ("Arquivo gravado no diretorio: " + streamWriter);
+					Log.WriteLine ("Arquivo gravado no diretorio: " + CaminhoLote(nomeXml));
 
 					resposta = 
 						@"<EnviarLoteRpsResposta xmlns=""http://www.abrasf.org.br/nfse.xsd""><NumeroLote>"
@@ -256,20 +262,27 @@ namespace plugins
 
 					if (nodeNumeroNfse != null && nodeNumeroNfse.Count > 0)
 					{
-						string dataEmissao = FormatDateTime(nodeDataEmissao[0].InnerText, "dd/MM/yyyy");
+						//monta o retorno, com cada NFS-e do lote
 
-						//monta o retorno
+						resposta = @"<ConsultarLoteRpsResposta xmlns=""http://www.abrasf.org.br/nfse.xsd""><Situacao>4</Situacao><ListaNfse>";
 
-						resposta = @"<ConsultarLoteRpsResposta xmlns=""http://www.abrasf.org.br/nfse.xsd""><Situacao>4</Situacao><ListaNfse>" +
-							@"<CompNfse><Nfse><InfNfse><Numero>" + nodeNumeroNfse[0].InnerText +
-							@"</Numero><CodigoVerificacao>" + nodeCodigoVerificacao[0].InnerText +
-							@"</CodigoVerificacao><DataEmissao>" + dataEmissao +
-							@"</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>" + nodeNumeroDps[0].InnerText +
-							@"</Numero><Serie>" + nodeNumeroDps[0].InnerText +
-							@"</Serie><Tipo>" + @"1</Tipo></IdentificacaoRps>" +
-							@"<DataEmissao>" + dataEmissao +
-							@"</DataEmissao><Status>" + @"1</Status></Rps><Competencia>" + dataEmissao +
-							@"</Competencia></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse></ListaNfse></ConsultarLoteRpsResposta>";
+						for (int i = 0; i < nodeNumeroNfse.Count; i++)
+						{
+							string dataEmissao = FormatDateTime(nodeDataEmissao[i].InnerText, "dd/MM/yyyy");
+
+							resposta +=
+								@"<CompNfse><Nfse><InfNfse><Numero>" + nodeNumeroNfse[i].InnerText +
+								@"</Numero><CodigoVerificacao>" + nodeCodigoVerificacao[i].InnerText +
+								@"</CodigoVerificacao><DataEmissao>" + dataEmissao +
+								@"</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>" + nodeNumeroDps[i].InnerText +
+								@"</Numero><Serie>" + nodeNumeroDps[i].InnerText +
+								@"</Serie><Tipo>" + @"1</Tipo></IdentificacaoRps>" +
+								@"<DataEmissao>" + dataEmissao +
+								@"</DataEmissao><Status>" + @"1</Status></Rps><Competencia>" + dataEmissao +
+								@"</Competencia></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse>";
+						}
+
+						resposta += @"</ListaNfse></ConsultarLoteRpsResposta>";
 					}
 				}
 				catch (Exception e)
@@ -328,7 +341,7 @@ namespace plugins
 
 			ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 			
-			if (url.StartsWith("https"))
+			if (url.StartsWith("https") && certificado != null)
 			{
 				wsProducao.ClientCertificates.Add(certificado);
 				wsHomologacao.ClientCertificates.Add(certificado);
@@ -427,7 +440,7 @@ namespace plugins
 
 			ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-			if (url.StartsWith("https"))
+			if (url.StartsWith("https") && certificado != null)
 			{
 				wsProducao.ClientCertificates.Add(certificado);
 				wsHomologacao.ClientCertificates.Add(certificado);
@@ -521,7 +534,7 @@ namespace plugins
 
 			ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
-			if (url.StartsWith("https"))
+			if (url.StartsWith("https") && certificado != null)
 			{
 				wsProducao.ClientCertificates.Add(certificado);
 				wsHomologacao.ClientCertificates.Add(certificado);
@@ -535,7 +548,7 @@ namespace plugins
 			else
 				respostaSincrona = wsProducao.CancelaNfse(xml);
 
-			if (url.StartsWith("https"))
+			if (url.StartsWith("https") && certificado != null)
 			{
 				wsProducao.ClientCertificates.Add(certificado);
 			}
@@ -618,7 +631,7 @@ namespace plugins
 				dest.Rps[i].Servico.Valores.BaseCalculo = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico.Servico.Valores.ValorServicos.ToString().Replace(",", ".");
 				dest.Rps[i].Servico.Valores.Aliquota = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico.Servico.Valores.Aliquota.ToString().Replace(",", ".");
 				dest.Rps[i].Servico.CodigoServico = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico.Servico.ItemListaServico;
-				dest.Rps[i].Servico.TipoLancamento = DefinirTipoLancamento(orig);
+				dest.Rps[i].Servico.TipoLancamento = DefinirTipoLancamento(orig, i);
 				dest.Rps[i].Servico.Discriminacao = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico.Servico.Discriminacao;
 				dest.Rps[i].Servico.MunicipioPrestacaoServico = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[i].InfDeclaracaoPrestacaoServico.Servico.MunicipioIncidencia.ToString();
 
@@ -745,14 +758,15 @@ namespace plugins
 		/// 3 - empresa não é do mesmo municipio em que foi prestado o serviço		
 		/// </summary>
 		/// <param name="orig">objeto de envio para a leitura dos campos</param>
+		/// <param name="indice">posição do Rps na lista do lote</param>
 		/// <returns>P/T/N</returns>
-		public static string DefinirTipoLancamento (BeltaroEnviarLoteRpsEnvio orig)
+		public static string DefinirTipoLancamento (BeltaroEnviarLoteRpsEnvio orig, int indice = 0)
 		{
-			decimal valorIss = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Servico.Valores.ValorIss;
-			decimal aliquota = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Servico.Valores.Aliquota;
-			int codigoMunicipioTomador = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Tomador.Endereco.CodigoMunicipio;
+			decimal valorIss = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[indice].InfDeclaracaoPrestacaoServico.Servico.Valores.ValorIss;
+			decimal aliquota = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[indice].InfDeclaracaoPrestacaoServico.Servico.Valores.Aliquota;
+			int codigoMunicipioTomador = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[indice].InfDeclaracaoPrestacaoServico.Tomador.Endereco.CodigoMunicipio;
 			int codigoMunicipioPrestador = orig.ComplementoLote.DadosPrestador.Endereco.CodigoMunicipio;
-			sbyte optanteSimplesNacional = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.OptanteSimplesNacional;
+			sbyte optanteSimplesNacional = orig.EnviarLoteRpsEnvio.LoteRps.ListaRps[indice].InfDeclaracaoPrestacaoServico.OptanteSimplesNacional;
 			if (optanteSimplesNacional == 1) // empresa do simples
 			{
 				return "P";
