@@ -52,9 +52,9 @@ namespace plugins
 		public void BeltaroEnviarLoteRps(BeltaroEnviarLoteRpsEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
 		{
 			// Verifica se é para realizar o envio de forma sincrona ou Assincrona
-			string recebeFormatoFloat = Funcoes.FunGenericas.BuscaComplementosConfigurador(envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item, "EnvioSincrono");
+			string envioSincrono = Funcoes.FunGenericas.BuscaComplementosConfigurador(envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item, "EnvioSincrono");
 
-			if (recebeFormatoFloat.Equals("sim", StringComparison.OrdinalIgnoreCase))
+			if (envioSincrono.Equals("sim", StringComparison.OrdinalIgnoreCase))
 			{
 				BeltaroEnviarLoteRpsSincrono(envio, url, certificado, 1, 5, ref resposta);
 			}
@@ -151,34 +151,34 @@ namespace plugins
 			try
 			{
 				respostaSincrona = respostaSincrona.Replace("&", "&amp;");
-				var xmlDoc2 = new XmlDocument();
-				xmlDoc2.XmlResolver = null;
-				xmlDoc2.LoadXml(respostaSincrona);
+				var xmlDoc = new XmlDocument();
+				xmlDoc.XmlResolver = null;
+				xmlDoc.LoadXml(respostaSincrona);
 
-				XmlNodeList nodeNumeroNfse2 = xmlDoc2.GetElementsByTagName("NumeroNfse", "*");
-				XmlNodeList nodeNumeroLote2 = xmlDoc2.GetElementsByTagName("NumeroLote", "*");
-				XmlNodeList nodeCodigoVerificacao2 = xmlDoc2.GetElementsByTagName("CodigoVerificacao", "*");
-				XmlNodeList nodeNumeroDps2 = xmlDoc2.GetElementsByTagName("NumeroRps", "*");
-				XmlNodeList nodeDataEmissao2 = xmlDoc2.GetElementsByTagName("DataEmissao", "*");
+				XmlNodeList nodeNumeroNfse = xmlDoc.GetElementsByTagName("NumeroNfse", "*");
+				XmlNodeList nodeNumeroLote = xmlDoc.GetElementsByTagName("NumeroLote", "*");
+				XmlNodeList nodeCodigoVerificacao = xmlDoc.GetElementsByTagName("CodigoVerificacao", "*");
+				XmlNodeList nodeNumeroRps = xmlDoc.GetElementsByTagName("NumeroRps", "*");
+				XmlNodeList nodeDataEmissao = xmlDoc.GetElementsByTagName("DataEmissao", "*");
 
-				XmlNodeList nodeErro2 = xmlDoc2.GetElementsByTagName("Erro", "*");
-				XmlNodeList nodeStatus2 = xmlDoc2.GetElementsByTagName("Status", "*");
+				XmlNodeList nodeErro = xmlDoc.GetElementsByTagName("Erro", "*");
+				XmlNodeList nodeStatus = xmlDoc.GetElementsByTagName("Status", "*");
 
-				XmlNodeList arrayErro2 = xmlDoc2.GetElementsByTagName("EnviaLoteRpsResposta");
+				XmlNodeList arrayErro = xmlDoc.GetElementsByTagName("EnviaLoteRpsResposta");
 
-				if (nodeNumeroNfse2 != null && nodeNumeroNfse2.Count > 0)
+				if (nodeNumeroNfse != null && nodeNumeroNfse.Count > 0)
 				{
-					string dataRecebimento2;
+					string dataRecebimento;
 					string nomeXml;
 					StreamWriter streamWriter;
 
-					dataRecebimento2 = FormatDateTime(nodeDataEmissao2[0].InnerText, "dd/MM/yyyy");
+					dataRecebimento = FormatDateTime(nodeDataEmissao[0].InnerText, "dd/MM/yyyy");
 
 					if (!Directory.Exists(@"lotes"))
 						Directory.CreateDirectory(@"lotes");
 
 					nomeXml = envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item + "." 
-						+ nodeNumeroNfse2[0].InnerText + ".NF";
+						+ nodeNumeroNfse[0].InnerText + ".NF";
 
 					streamWriter = new StreamWriter(CaminhoLote(nomeXml));
 					streamWriter.WriteLine(respostaSincrona);
@@ -188,8 +188,8 @@ namespace plugins
 
 					resposta = 
 						@"<EnviarLoteRpsResposta xmlns=""http://www.abrasf.org.br/nfse.xsd""><NumeroLote>"
-						+ nodeNumeroLote2[0].InnerText + @"</NumeroLote><DataRecebimento>" 
-						+ dataRecebimento2 + @"</DataRecebimento><Protocolo>"
+						+ nodeNumeroLote[0].InnerText + @"</NumeroLote><DataRecebimento>" 
+						+ dataRecebimento + @"</DataRecebimento><Protocolo>"
 						+ nomeXml + @"</Protocolo></EnviarLoteRpsResposta>";
 				}
 				else
@@ -198,16 +198,16 @@ namespace plugins
 					StringBuilder strXmlErro;
 					int posErro;
 
-					intQtdeMsgErro = arrayErro2[0].ChildNodes.Count;
+					intQtdeMsgErro = arrayErro[0].ChildNodes.Count;
 
 					strXmlErro = new StringBuilder();
 
 					for (posErro = 0; posErro < intQtdeMsgErro; posErro++)
 					{
 						strXmlErro.AppendLine(@"<MensagemRetorno>");
-						strXmlErro.Append(@"<Codigo>").Append(nodeErro2[posErro].InnerText).AppendLine(@"</Codigo>");
-						strXmlErro.Append(@"<Mensagem>").Append(nodeStatus2[posErro].InnerText).AppendLine(@"</Mensagem>");
-						strXmlErro.Append(@"<Correcao>").Append(nodeStatus2[posErro].InnerText).AppendLine(@"</Correcao>");
+						strXmlErro.Append(@"<Codigo>").Append(nodeErro[posErro].InnerText).AppendLine(@"</Codigo>");
+						strXmlErro.Append(@"<Mensagem>").Append(nodeStatus[posErro].InnerText).AppendLine(@"</Mensagem>");
+						strXmlErro.Append(@"<Correcao>").Append(nodeStatus[posErro].InnerText).AppendLine(@"</Correcao>");
 						strXmlErro.AppendLine(@"</MensagemRetorno>");
 					}
 
@@ -227,9 +227,9 @@ namespace plugins
 		public void BeltaroConsultarLoteRps (BeltaroConsultarLoteRpsEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
 		{
 			// Verifica se é para realizar o envio de forma sincrona ou Assincrona
-			string EnvioSincrono = Funcoes.FunGenericas.BuscaComplementosConfigurador(envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item, "EnvioSincrono");
+			string envioSincrono = Funcoes.FunGenericas.BuscaComplementosConfigurador(envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item, "EnvioSincrono");
 
-			if (EnvioSincrono.Equals("sim", System.StringComparison.OrdinalIgnoreCase))
+			if (envioSincrono.Equals("sim", System.StringComparison.OrdinalIgnoreCase))
 			{
 				//Consulta de Lote Sincrona
 
@@ -257,7 +257,7 @@ namespace plugins
 					XmlNodeList nodeNumeroNfse = xmlDoc.GetElementsByTagName("NumeroNfse", "*");
 					XmlNodeList nodeNumeroLote = xmlDoc.GetElementsByTagName("NumeroLote", "*");
 					XmlNodeList nodeCodigoVerificacao = xmlDoc.GetElementsByTagName("CodigoVerificacao", "*");
-					XmlNodeList nodeNumeroDps = xmlDoc.GetElementsByTagName("NumeroRps", "*");
+					XmlNodeList nodeNumeroRps = xmlDoc.GetElementsByTagName("NumeroRps", "*");
 					XmlNodeList nodeDataEmissao = xmlDoc.GetElementsByTagName("DataEmissao", "*");
 
 					if (nodeNumeroNfse != null && nodeNumeroNfse.Count > 0)
@@ -274,8 +274,8 @@ namespace plugins
 								@"<CompNfse><Nfse><InfNfse><Numero>" + nodeNumeroNfse[i].InnerText +
 								@"</Numero><CodigoVerificacao>" + nodeCodigoVerificacao[i].InnerText +
 								@"</CodigoVerificacao><DataEmissao>" + dataEmissao +
-								@"</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>" + nodeNumeroDps[i].InnerText +
-								@"</Numero><Serie>" + nodeNumeroDps[i].InnerText +
+								@"</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>" + nodeNumeroRps[i].InnerText +
+								@"</Numero><Serie>" + nodeNumeroRps[i].InnerText +
 								@"</Serie><Tipo>" + @"1</Tipo></IdentificacaoRps>" +
 								@"<DataEmissao>" + dataEmissao +
 								@"</DataEmissao><Status>" + @"1</Status></Rps><Competencia>" + dataEmissao +
@@ -368,7 +368,7 @@ namespace plugins
 				XmlNodeList nodeNumeroNfse = doc.GetElementsByTagName("NumeroNfse", "*");
 				XmlNodeList nodeNumeroLote = doc.GetElementsByTagName("NumeroLote", "*");
 				XmlNodeList nodeCodigoVerificacao = doc.GetElementsByTagName("CodigoVerificacao", "*");
-				XmlNodeList nodeNumeroDps = doc.GetElementsByTagName("NumeroRps", "*");
+				XmlNodeList nodeNumeroRps = doc.GetElementsByTagName("NumeroRps", "*");
 				XmlNodeList nodeDataEmissao = doc.GetElementsByTagName("DataEmissao", "*");
 
 				XmlNodeList nodeErro = doc.GetElementsByTagName("Erro", "*");
@@ -382,7 +382,7 @@ namespace plugins
 					resposta = @"<ConsultarNfseRpsResposta xmlns=""http://www.abrasf.org.br/nfse.xsd""><CompNfse><Nfse><InfNfse><Numero>"
 						+ nodeNumeroNfse[0].InnerText + @"</Numero><CodigoVerificacao>" + nodeCodigoVerificacao[0].InnerText
 						+ @"</CodigoVerificacao><DataEmissao>" + dataEmissao + @"</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>"
-						+ nodeNumeroDps[0].InnerText + @"</Numero><Serie>" + nodeNumeroDps[0].InnerText + @"</Serie><Tipo>" + @"1</Tipo></IdentificacaoRps><DataEmissao>"
+						+ nodeNumeroRps[0].InnerText + @"</Numero><Serie>" + nodeNumeroRps[0].InnerText + @"</Serie><Tipo>" + @"1</Tipo></IdentificacaoRps><DataEmissao>"
 						+ dataEmissao + @"</DataEmissao><Status>" + @"1</Status></Rps><Competencia>" + dataEmissao
 						+ @"</Competencia></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse></ConsultarNfseRpsResposta>";
 				}
@@ -467,7 +467,7 @@ namespace plugins
 				XmlNodeList nodeNumeroNfse = doc.GetElementsByTagName("NumeroNfse", "*");
 				XmlNodeList nodeNumeroLote = doc.GetElementsByTagName("NumeroLote", "*");
 				XmlNodeList nodeCodigoVerificacao = doc.GetElementsByTagName("CodigoVerificacao", "*");
-				XmlNodeList nodeNumeroDps = doc.GetElementsByTagName("NumeroRps", "*");
+				XmlNodeList nodeNumeroRps = doc.GetElementsByTagName("NumeroRps", "*");
 				XmlNodeList nodeDataEmissao = doc.GetElementsByTagName("DataEmissao", "*");
 
 				XmlNodeList nodeErro = doc.GetElementsByTagName("Erro", "*");
@@ -481,7 +481,7 @@ namespace plugins
 					resposta = @"<ConsultarNfseFaixaResposta xmlns=""http://www.abrasf.org.br/nfse.xsd""><ListaNfse><CompNfse><Nfse><InfNfse><Numero>"
 						+ nodeNumeroNfse[0].InnerText + @"</Numero><CodigoVerificacao>" + nodeCodigoVerificacao[0].InnerText
 						+ @"</CodigoVerificacao><DataEmissao>" + dataEmissao + @"</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>"
-						+ nodeNumeroDps[0].InnerText + @"</Numero><Serie>" + nodeNumeroDps[0].InnerText + @"</Serie><Tipo>" + @"1</Tipo></IdentificacaoRps><DataEmissao>"
+						+ nodeNumeroRps[0].InnerText + @"</Numero><Serie>" + nodeNumeroRps[0].InnerText + @"</Serie><Tipo>" + @"1</Tipo></IdentificacaoRps><DataEmissao>"
 						+ dataEmissao + @"</DataEmissao><Status>" + @"1</Status></Rps><Competencia>" + dataEmissao
 						+ @"</Competencia></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse></ListaNfse></ConsultarNfseFaixaResposta>";
 				}
@@ -567,7 +567,7 @@ namespace plugins
 				XmlNodeList nodeNumeroNfse = doc.GetElementsByTagName("NumeroNfse", "*");
 				XmlNodeList nodeNumeroLote = doc.GetElementsByTagName("NumeroLote", "*");
 				XmlNodeList nodeCodigoVerificacao = doc.GetElementsByTagName("CodigoVerificacao", "*");
-				XmlNodeList nodeNumeroDps = doc.GetElementsByTagName("NumeroRps", "*");
+				XmlNodeList nodeNumeroRps = doc.GetElementsByTagName("NumeroRps", "*");
 				XmlNodeList nodeDataEmissao = doc.GetElementsByTagName("DataEmissao", "*");
 
 				XmlNodeList nodeErro = doc.GetElementsByTagName("Erro", "*");
