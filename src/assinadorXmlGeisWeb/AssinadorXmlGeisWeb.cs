@@ -146,11 +146,11 @@ namespace assinadorXmlGeisWeb
                     // Each matching element gets its own SignedXml and its own Signature, so a
                     // document with three matching tags ends up with three signatures, one per
                     // element.
-                    signedXml = new SignedXmlWithId((XmlElement)(object)(nodes[i]));
+                    signedXml = new SignedXmlWithId((XmlElement)nodes[i]);
                     signedXml.SigningKey = certificado.PrivateKey;
 
                     // The Id fallback points at the element being signed.
-                    signedXml.ElementoId = (XmlElement)(object)(nodes[i]);
+                    signedXml.ElementoId = (XmlElement)nodes[i];
 
 
                     //Cria uma referencia pra URI que contem o valor de id passado
@@ -169,7 +169,7 @@ namespace assinadorXmlGeisWeb
 
 
                     keyInfo = new KeyInfo();
-                    keyInfo.AddClause(new KeyInfoX509Data((X509Certificate)certificado));
+                    keyInfo.AddClause(new KeyInfoX509Data(certificado));
 
 
                     //Adiciona o KeyInfo com as informacoes da chave privada
@@ -187,7 +187,7 @@ namespace assinadorXmlGeisWeb
 
 
                 }
-                catch (System.Exception e)
+                catch (System.Exception)
                 {
                     throw;
                 }
@@ -240,7 +240,7 @@ namespace assinadorXmlGeisWeb
                     }
                 }
 
-                signedXml = new SignedXmlWithId((XmlElement)(object)(nodes[indice]));
+                signedXml = new SignedXmlWithId((XmlElement)nodes[indice]);
             }
             else
                 signedXml = new SignedXmlWithId(doc);
@@ -252,10 +252,10 @@ namespace assinadorXmlGeisWeb
                 XmlNodeList xnl = doc.GetElementsByTagName(tagAssinar);
                 if (xnl != null && xnl.Count > 0)
                 {
-                    signedXml.ElementoId = (XmlElement)(object)(xnl[0]);
+                    signedXml.ElementoId = (XmlElement)xnl[0];
                     // The second assignment overrides the first, so the fallback always points at
                     // the element being signed.
-                    signedXml.ElementoId = (XmlElement)(object)(nodes[indice]);
+                    signedXml.ElementoId = (XmlElement)nodes[indice];
                 }
 
 
@@ -282,7 +282,7 @@ namespace assinadorXmlGeisWeb
             signedXml.AddReference(reference);
 
             keyInfo = new KeyInfo();
-            keyInfo.AddClause(new KeyInfoX509Data((X509Certificate)certificado));
+            keyInfo.AddClause(new KeyInfoX509Data(certificado));
 
             //Adiciona o KeyInfo com as informacoes da chave privada
             signedXml.KeyInfo = keyInfo;
@@ -353,7 +353,7 @@ namespace assinadorXmlGeisWeb
 
                 // Adicionando KeyInfo para facilitar verificação
                 KeyInfo keyInfo = new KeyInfo();
-                keyInfo.AddClause(new KeyInfoX509Data((X509Certificate)certificado));
+                keyInfo.AddClause(new KeyInfoX509Data(certificado));
                 signedXml.KeyInfo = keyInfo;
 
                 // Computando a assinatura
@@ -411,7 +411,7 @@ namespace assinadorXmlGeisWeb
                     }
                 }
 
-                signedXml = new SignedXmlWithId((XmlElement)(object)(nodes[indice]));
+                signedXml = new SignedXmlWithId((XmlElement)nodes[indice]);
             }
             else
                 signedXml = new SignedXmlWithId(doc);
@@ -423,8 +423,8 @@ namespace assinadorXmlGeisWeb
                 XmlNodeList xnl = doc.GetElementsByTagName(tagAssinar);
                 if (xnl != null && xnl.Count > 0)
                 {
-                    signedXml.ElementoId = (XmlElement)(object)(xnl[0]);
-                    signedXml.ElementoId = (XmlElement)(object)(nodes[indice]);
+                    signedXml.ElementoId = (XmlElement)xnl[0];
+                    signedXml.ElementoId = (XmlElement)nodes[indice];
                 }
 
 
@@ -449,7 +449,7 @@ namespace assinadorXmlGeisWeb
             signedXml.AddReference(reference);
 
             keyInfo = new KeyInfo();
-            keyInfo.AddClause(new KeyInfoX509Data((X509Certificate)certificado));
+            keyInfo.AddClause(new KeyInfoX509Data(certificado));
 
             //Adiciona o KeyInfo com as informacoes da chave privada
             signedXml.KeyInfo = keyInfo;

@@ -76,7 +76,7 @@ namespace plugins
 			System.IO.Stream stream = new System.IO.MemoryStream(512000);
 			XmlSerializer serializer = new XmlSerializer(typeof(EnviaLoteRps));
 			serializer.Serialize(stream, envioConvertido);
-			stream.Seek(0, 0);
+			stream.Seek(0, SeekOrigin.Begin);
 			byte[] documentBytes = new byte[stream.Length];
 			stream.Read(documentBytes, 0, (int)stream.Length);
 
@@ -309,7 +309,7 @@ namespace plugins
 			System.IO.Stream stream = new System.IO.MemoryStream(512000);
 			XmlSerializer serializer = new XmlSerializer(typeof(ConsultaRps));
 			serializer.Serialize(stream, envioConvertido);
-			stream.Seek(0, 0);
+			stream.Seek(0, SeekOrigin.Begin);
 			byte[] documentBytes = new byte[stream.Length];
 			stream.Read(documentBytes, 0, (int)stream.Length);
 
@@ -408,7 +408,7 @@ namespace plugins
 			System.IO.Stream stream = new System.IO.MemoryStream(512000);
 			XmlSerializer serializer = new XmlSerializer(typeof(ConsultaNfse));
 			serializer.Serialize(stream, envioConvertido);
-			stream.Seek(0, 0);
+			stream.Seek(0, SeekOrigin.Begin);
 			byte[] documentBytes = new byte[stream.Length];
 			stream.Read(documentBytes, 0, (int)stream.Length);
 
@@ -507,7 +507,7 @@ namespace plugins
 			System.IO.Stream stream = new System.IO.MemoryStream(512000);
 			XmlSerializer serializer = new XmlSerializer(typeof(CancelaNfse));
 			serializer.Serialize(stream, envioConvertido);
-			stream.Seek(0, 0);
+			stream.Seek(0, SeekOrigin.Begin);
 			byte[] documentBytes = new byte[stream.Length];
 			stream.Read(documentBytes, 0, (int)stream.Length);
 
